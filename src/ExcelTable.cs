@@ -1,0 +1,39 @@
+using System;
+using System.Collections.Generic;
+using Microsoft.Office.Interop.Excel;
+using System.Runtime.InteropServices;
+
+namespace Excel
+{
+    class ExcelTable : IDisposable
+    {
+        private Application xl;
+        private Workbook wb;
+        private Worksheet ws;
+
+        public ExcelTable(string Filename, int SheetIndex = 1)
+        {
+            xl = new Application();
+
+            wb = xl.Workbooks.Open(Filename);
+            // SheetIndex counts from 1, as Excel sheet collections do; the default of 1 picks the
+            // first sheet.
+            ws = wb.Sheets[SheetIndex];
+        }
+
+        public KeyValuePair<int,int> GetExtents()
+        {
+            // UsedRange counts from its own top-left cell, so leading empty rows or columns are
+            // not included.
+            int rows = ws.UsedRange.Rows.Count;
+            int cols = ws.UsedRange.Columns.Count;
+            return new KeyValuePair<int, int>(rows, cols);
+        }
+
+        public void Dispose()
+        {
+            xl.Quit();
+            Marshal.ReleaseComObject(xl);
+        }
+    }
+}

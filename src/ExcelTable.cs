@@ -33,7 +33,8 @@ namespace Excel
         public void Dispose()
         {
             xl.Quit();
-            Marshal.ReleaseComObject(xl);
+            if (Marshal.IsComObject(xl))
+                Marshal.ReleaseComObject(xl);
         }
     }
 }

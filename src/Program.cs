@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace Excel
@@ -7,10 +8,11 @@ namespace Excel
         static void Main(string[] args)
         {
             // Constructing the table starts a separate Excel process.
-            ExcelTable tbl = new ExcelTable(@"C:\Work\Tables\Sample.xlsx");
-            KeyValuePair<int, int> extents = tbl.GetExtents();
-            // Dispose is not reached if GetExtents throws.
-            tbl.Dispose();
+            using (ExcelTable tbl = new ExcelTable(args.Length > 0 ? args[0] : @"C:\Work\Tables\Sample.xlsx"))
+            {
+                KeyValuePair<int, int> extents = tbl.GetExtents();
+                Console.WriteLine($"{extents.Key} rows, {extents.Value} columns");
+            }
         }
     }
 }

@@ -15,10 +15,18 @@ namespace Excel
         {
             xl = new Application();
 
-            wb = xl.Workbooks.Open(Filename);
-            // SheetIndex counts from 1, as Excel sheet collections do; the default of 1 picks the
-            // first sheet.
-            ws = wb.Sheets[SheetIndex];
+            try
+            {
+                wb = xl.Workbooks.Open(Filename);
+                // SheetIndex counts from 1, as Excel sheet collections do; the default of 1 picks the
+                // first sheet.
+                ws = wb.Sheets[SheetIndex];
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
         }
 
         public KeyValuePair<int,int> GetExtents()
@@ -32,9 +40,14 @@ namespace Excel
 
         public void Dispose()
         {
+            wb?.Close(false);
             xl.Quit();
             if (Marshal.IsComObject(xl))
                 Marshal.ReleaseComObject(xl);
+            ws = null;
+            wb = null;
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
     }
 }

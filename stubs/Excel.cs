@@ -23,7 +23,6 @@ namespace Microsoft.Office.Interop.Excel
         {
             XLWorkbook book = new XLWorkbook(Filename);
             Loaded.Add(book);
-            // Positions count from 1, as Excel sheet collections do.
             return new Workbook { Sheets = book.Worksheets.ToDictionary(s => s.Position, s => new Worksheet { Sheet = s }) };
         }
     }
@@ -31,6 +30,8 @@ namespace Microsoft.Office.Interop.Excel
     class Workbook
     {
         public Dictionary<int, Worksheet> Sheets;
+
+        public void Close(bool SaveChanges) => Sheets[1].Sheet.Workbook.Dispose();
     }
 
     class Worksheet
